@@ -17,9 +17,8 @@ namespace Screen_1
 
         public Form2(Form2 other)
         {
-            Image image = null;
             this.InitializeComponent();
-            image = new Bitmap(10, 10);
+            this.mImage = new Bitmap(10, 10);
         }
 
         public Form2()
@@ -29,6 +28,7 @@ namespace Screen_1
         private void InitializeComponent()
         {
             this.saveFileDialog2 = new SaveFileDialog();
+            this.saveFileDialog2.Filter = "JPEG (*.jpg)|*.jpg|BMP (*.bmp)|*.bmp|GIF (*.gif)|*.gif";
             this.saveFileDialog2.FileOk += new CancelEventHandler(this.saveFileDialog2_FileOk);
         }
 
