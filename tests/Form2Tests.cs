@@ -3,6 +3,7 @@ namespace Screen_1.Tests
     using System.ComponentModel;
     using System.IO;
     using System.Linq;
+    using System.Windows.Forms;
     using Xunit;
 
     public class Form2Tests
@@ -22,6 +23,22 @@ namespace Screen_1.Tests
                 File.Delete(file);
                 Assert.Equal(headers[index - 1], data.Take(headers[index - 1].Length));
             }
+        }
+
+        [Fact]
+        public void FileOkReleasesTheFileWhenSavingFails()
+        {
+            Form2 form = new Form2(null);
+            form.mImage = null;
+            form.saveFileDialog2.FileName = Path.GetTempFileName();
+            // The timer closes the warning box that the failed save shows.
+            Timer timer = new Timer();
+            timer.Tick += delegate { Application.OpenForms[0].Close(); };
+            timer.Start();
+            form.saveFileDialog2_FileOk(form.saveFileDialog2, new CancelEventArgs());
+            timer.Stop();
+            new FileStream(form.saveFileDialog2.FileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+            File.Delete(form.saveFileDialog2.FileName);
         }
     }
 }

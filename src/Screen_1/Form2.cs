@@ -71,6 +71,13 @@ namespace Screen_1
                 // Failures from opening or saving are shown as a warning here and not rethrown.
                 MessageBox.Show(exception.Message, "...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
+            finally
+            {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
+            }
         }
     }
 }
