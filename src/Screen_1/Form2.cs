@@ -39,17 +39,15 @@ namespace Screen_1
         public void saveFileDialog2_FileOk(object sender, CancelEventArgs e)
         {
             FileStream stream = null;
-            int filterIndex;
             try
             {
                 // An empty file name skips the save, so no file is opened.
                 if (this.saveFileDialog2.FileName != "")
                 {
                     stream = (FileStream) this.saveFileDialog2.OpenFile();
-                    filterIndex = this.saveFileDialog2.FilterIndex;
                     // FilterIndex is one-based: 1 saves JPEG, 2 BMP, 3 GIF; other values save no
                     // image data.
-                    switch (filterIndex)
+                    switch (this.saveFileDialog2.FilterIndex)
                     {
                         case 1:
                             this.mImage.Save(stream, ImageFormat.Jpeg);
