@@ -3,12 +3,12 @@
 /// </summary>
 internal static class Module1
 {
-    public static unsafe void lu(NativeBuffer* target, NativeBuffer* source)
+    public static unsafe void Copy(NativeBuffer* target, NativeBuffer* source)
     {
         *target = *source;
     }
 
-    public static unsafe void lv(NativeBuffer* buffer)
+    public static unsafe void Release(NativeBuffer* buffer)
     {
         *buffer = default(NativeBuffer);
     }

@@ -9,17 +9,17 @@ using Microsoft.VisualC;
 internal struct NativeBuffer
 {
     /// <summary>
-    /// Both pointers are passed unchanged to lu.
+    /// Both pointers are passed unchanged to Module1.Copy.
     /// </summary>
     [SpecialName]
     public static unsafe void Copy(NativeBuffer* target, NativeBuffer* source)
     {
-        Module1.lu(target, source);
+        Module1.Copy(target, source);
     }
 
     [SpecialName]
     public static unsafe void Release(NativeBuffer* buffer)
     {
-        Module1.lv(buffer);
+        Module1.Release(buffer);
     }
 }
